@@ -1,0 +1,12 @@
+namespace TelraTia.BBDrift.Common
+{
+    public static class CarUtilities
+    {
+        public enum eCars
+        {
+            Comet,
+            Falcon,
+            Rocket,
+        }
+    }
+}
