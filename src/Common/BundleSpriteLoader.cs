@@ -1,4 +1,3 @@
-using TelraTia.BBDrift.Common;
 using UnityEngine;
 
 namespace TelraTia.BBDrift.Common
