@@ -1,16 +1,18 @@
 using System.Collections;
 using Budge.Advertisements.Configurations;
+using Budge.Advertisements.Views;
+using TelraTia.Extensions;
 using UnityEngine;
 
 namespace TelraTia.BBDrift.AppLauncher
 {
-    public class BBAdvertisementWarningView : Budge.Advertisements.Views.AdvertisementWarningView
+    public class BBAdvertisementWarningView : AdvertisementWarningView
     {
         private const string NULL_COUNTRY_CODE = "XX";
         private const float LOAD_WAIT_TIME = 10;
         private WaitForEndOfFrame m_WaitObject = new WaitForEndOfFrame();
         private float m_LoadingStartTime;
-        private TelraTia.Extensions.StoppableCoroutine m_WaitingForDataCoroutine;
+        private StoppableCoroutine m_WaitingForDataCoroutine;
 
         protected override void OnDestroy()
         {
@@ -26,7 +28,7 @@ namespace TelraTia.BBDrift.AppLauncher
         protected override void OnViewOpened()
         {
             m_LoadingStartTime = Time.time;
-            m_WaitingForDataCoroutine = new TelraTia.Extensions.StoppableCoroutine(this, DelayLoading());
+            m_WaitingForDataCoroutine = new StoppableCoroutine(this, DelayLoading());
         }
 
         protected override void ShowAdvertisementMessageBox(AdvertisementAdConfig.eWarningViewAction viewAction)
